@@ -1,0 +1,8 @@
+namespace DTEBoxCliente
+{
+    public enum Ambiente
+    {
+        Homologacion='T',
+        Produccion='P'
+    }
+}

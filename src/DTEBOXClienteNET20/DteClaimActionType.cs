@@ -1,0 +1,12 @@
+namespace DTEBoxCliente
+{
+    public enum DteClaimActionType
+    {
+        ERM,
+        RCD,
+        RFP,
+        RFT,
+        ACD
+    }
+
+}

@@ -1,0 +1,8 @@
+namespace DTEBoxCliente
+{
+    public enum EstadoResultado
+    {
+        Ok,
+        Error
+    }
+}

@@ -1,0 +1,8 @@
+namespace DTEBoxCliente
+{
+    public enum GrupoBusqueda
+    {
+        Emitidos='E',
+        Recibidos='R'
+    }
+}

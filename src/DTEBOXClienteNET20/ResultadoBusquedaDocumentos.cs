@@ -1,0 +1,18 @@
+namespace DTEBoxCliente
+{
+    public class ResultadoBusquedaDocumentos
+    {
+        public ResultadoServicio ResultadoServicio { get; set; }
+        public string Xml { get; set; }
+        public string TiempoBusqueda { get; set; }
+        public int TotalDocumentos { get; set; }
+        public int TotalPages { get; set; }
+
+        public ResultadoBusquedaDocumentos()
+        {
+            this.ResultadoServicio = new ResultadoServicio();
+        }
+
+    }
+
+}

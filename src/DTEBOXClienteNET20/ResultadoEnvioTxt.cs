@@ -1,0 +1,6 @@
+namespace DTEBoxCliente
+{
+    public class ResultadoEnvioTxt : ResultadoEnvioDte
+    {
+    }
+}
