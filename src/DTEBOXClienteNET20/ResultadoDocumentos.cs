@@ -31,6 +31,7 @@ namespace DTEBoxCliente
             System.Globalization.CultureInfo cloneCultureInfo = (System.Globalization.CultureInfo)System.Globalization.CultureInfo.CurrentCulture.Clone();
             cloneCultureInfo.DateTimeFormat.ShortDatePattern = "dd-MM-yyyy HH:mm:ss";
             cloneCultureInfo.DateTimeFormat.LongTimePattern = "";
+            System.Globalization.CultureInfo culturaOriginal = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = cloneCultureInfo;
 
             try
@@ -149,6 +150,10 @@ namespace DTEBoxCliente
                 this.ResultadoServicio.Estado = EstadoResultado.Error;
                 this.ResultadoServicio.Descripcion = "Error creando los DTE desde el xml. Para más información vea el error interno.";
                 this.ResultadoServicio.ErrorInterno = ex;
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culturaOriginal;
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using DTEBoxCliente;
 using Xunit;
 
@@ -17,7 +18,11 @@ namespace DTEBoxCliente.Tests
                 + "<document><CEDENTE>76000000-0</CEDENTE><FOLIO_DOC>126</FOLIO_DOC><FCH_EMIS_DTE></FCH_EMIS_DTE></document>"
                 + "</documents>";
 
+            CultureInfo culturaDelLlamador = CultureInfo.CurrentCulture;
+
             ResultadoCesion resultado = new ResultadoCesion(busqueda);
+
+            Assert.Same(culturaDelLlamador, CultureInfo.CurrentCulture);
 
             Assert.Equal(EstadoResultado.Ok, resultado.ResultadoServicio.Estado);
             Assert.Equal(2, resultado.ResumenCesiones.Length);

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using DTEBoxCliente;
 using Xunit;
 
@@ -24,7 +25,11 @@ namespace DTEBoxCliente.Tests
                 + "<document><TipoDTE>61</TipoDTE><Folio>7</Folio><FchEmis>31-12-2023</FchEmis></document>"
                 + "</documents>";
 
+            CultureInfo culturaDelLlamador = CultureInfo.CurrentCulture;
+
             ResultadoDocumentos resultado = new ResultadoDocumentos(Busqueda(xml));
+
+            Assert.Same(culturaDelLlamador, CultureInfo.CurrentCulture);
 
             Assert.Equal(EstadoResultado.Ok, resultado.ResultadoServicio.Estado);
             Assert.Equal(2, resultado.ResumenDtes.Length);
