@@ -34,9 +34,6 @@ namespace DTEBoxCliente
                 XmlDocument doc = new XmlDocument();
                 doc.LoadXml(xmlResult.Datos);
 
-                XmlNamespaceManager nsmgr = new XmlNamespaceManager(doc.NameTable);
-                nsmgr.AddNamespace("sii", "http://www.sii.cl/SiiDte");
-
                 XmlNodeList lista = doc.GetElementsByTagName("IndServicio");
                 if (lista.Count > 0)
                 {
@@ -58,9 +55,8 @@ namespace DTEBoxCliente
                     XmlNode node = doc.GetElementsByTagName("Personalizados").Item(0);
                     if (node != null)
                     {
-                        string sPers = node.OuterXml;
                         resultado.Documento.Personalizados = new DocumentoDTE.SiiDte.Personalizados();
-                        resultado.Documento.Personalizados.FromXml(sPers);
+                        resultado.Documento.Personalizados.FromXml(node.OuterXml);
                     }
 
                     this.Documento = resultado;
@@ -74,9 +70,8 @@ namespace DTEBoxCliente
                     XmlNode node = doc.GetElementsByTagName("Personalizados").Item(0);
                     if (node != null)
                     {
-                        string sPers = node.OuterXml;
                         resultado.Documento.Personalizados = new DocumentoBoleta.SiiDte.Personalizados();
-                        resultado.Documento.Personalizados.FromXml(sPers);
+                        resultado.Documento.Personalizados.FromXml(node.OuterXml);
                     }
                     this.Documento = resultado;
                 }
