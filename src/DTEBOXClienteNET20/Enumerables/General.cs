@@ -61,8 +61,8 @@ namespace DTEBoxCliente
 	/// </summary>
 	public enum TipoRetornoConciliacion
 	{
-		Todos = 84, // T
-		Diferencia = 68 // D
+		Todos = 'T',
+		Diferencia = 'D'
 	}
 
 	/// <summary>
@@ -70,8 +70,8 @@ namespace DTEBoxCliente
 	/// </summary>
 	public enum TipoRespuestaComercial
 	{
-		Aceptacion = 65, // A
-		Rechazo = 82 // R
+		Aceptacion = 'A',
+		Rechazo = 'R'
 	}
 
 	/// <summary>
